@@ -39,7 +39,11 @@ public class MonoBehaviour : Component { }
 
 public class Collider : Component { }
 
-public class AudioSource : Component { public bool isPlaying; public void Play() => isPlaying = true; }
+public class AudioSource : Component
+{
+    public bool isPlaying;
+    public void Play() => isPlaying = true;
+}
 
 public class Animator : Component
 {
