@@ -17,9 +17,8 @@ public class camera : MonoBehaviour
 
     void Update()
     {
-        Vector3 _pos = player.position + c_offset;
         // A t of 1 returns the target, so the camera snaps with no smoothing.
-        transform.position = Vector3.Slerp(transform.position, _pos, 1f);
+        transform.position = Vector3.Slerp(transform.position, player.position + c_offset, 1f);
 
         if (lookat_player)
         {
